@@ -1,0 +1,272 @@
+using System;
+using UnityEngine;
+using UnityEngine.Purchasing;
+using UnityEngine.UI;
+
+
+// Deriving the Purchaser class from IStoreListener enables it to receive messages from Unity Purchasing.
+public class Purchaser : MonoBehaviour, IStoreListener
+{
+    private static IStoreController m_StoreController;          // The Unity Purchasing system.
+    private static IExtensionProvider m_StoreExtensionProvider; // The store-specific Purchasing subsystems.   
+
+    public static string kProductIDConsumable = "consumable";
+    public static string kProductIDNonConsumable = "nonconsumable";
+    public static string kProductIDSubscription = "subscription";
+
+    public static string coin1000 = "coin1000";
+    public static string coin2000 = "coin2000";
+    public static string coin4000 = "coin4000";
+    public static string coin6000 = "coin6000";
+    public static string coin8000 = "coin8000";
+    public static string coin10000 = "coin10000";
+
+    private static string kProductNameAppleSubscription =  "com.unity3d.subscription.new";
+
+    void Start()
+    {
+        // If we haven't set up the Unity Purchasing reference
+        if (m_StoreController == null)
+        {
+            // Begin to configure our connection to Purchasing
+            InitializePurchasing();
+        }
+    }
+
+    public void InitializePurchasing()
+    {
+        // If we have already connected to Purchasing ...
+        if (IsInitialized())
+        {
+            // ... we are done here.
+            return;
+        }
+
+        // Create a builder, first passing in a suite of Unity provided stores.
+        var builder = ConfigurationBuilder.Instance(StandardPurchasingModule.Instance());
+
+        // Add products
+        builder.AddProduct(coin1000, ProductType.Consumable);
+        builder.AddProduct(coin2000, ProductType.Consumable);
+        builder.AddProduct(coin4000, ProductType.Consumable);
+        builder.AddProduct(coin6000, ProductType.Consumable);
+        builder.AddProduct(coin8000, ProductType.Consumable);
+        builder.AddProduct(coin10000, ProductType.Consumable);
+
+        // Kick off the remainder of the set-up with an asynchrounous call, passing the configuration 
+        // and this class' instance. Expect a response either in OnInitialized or OnInitializeFailed.
+        UnityPurchasing.Initialize(this, builder);
+    }
+
+
+    private bool IsInitialized()
+    {
+        // Only say we are initialized if both the Purchasing references are set.
+        return m_StoreController != null && m_StoreExtensionProvider != null;
+    }
+
+
+    public void BuyConsumable()
+    {
+        // Buy the consumable product using its general identifier. Expect a response either 
+        // through ProcessPurchase or OnPurchaseFailed asynchronously.
+        BuyProductID(kProductIDConsumable);
+    }
+
+    public void BuyCoin1000()
+    {
+        BuyProductID(coin1000);
+    }
+    public void BuyCoin2000()
+    {
+        BuyProductID(coin2000);
+    }
+    public void BuyCoin4000()
+    {
+        BuyProductID(coin4000);
+    }
+    public void BuyCoin6000()
+    {
+        BuyProductID(coin6000);
+    }
+
+    public void BuyCoin8000()
+    {
+        BuyProductID(coin8000);
+    }
+
+    public void BuyCoin10000()
+    {
+        BuyProductID(coin10000);
+    }
+
+    public void BuyNonConsumable()
+    {
+        // Buy the non-consumable product using its general identifier. Expect a response either 
+        // through ProcessPurchase or OnPurchaseFailed asynchronously.
+        BuyProductID(kProductIDNonConsumable);
+    }
+
+
+    public void BuySubscription()
+    {
+        // Buy the subscription product using its the general identifier. Expect a response either 
+        // through ProcessPurchase or OnPurchaseFailed asynchronously.
+        BuyProductID(kProductIDSubscription);
+    }
+
+
+    void BuyProductID(string productId)
+    {
+        // If Purchasing has been initialized ...
+        if (IsInitialized())
+        {
+            // ... look up the Product reference with the general product identifier and the Purchasing 
+            // system's products collection.
+            Product product = m_StoreController.products.WithID(productId);
+
+            // If the look up found a product for this device's store and that product is ready to be sold ... 
+            if (product != null && product.availableToPurchase)
+            {
+                Debug.Log(string.Format("Purchasing product asychronously: '{0}'", product.definition.id));
+                // ... buy the product. Expect a response either through ProcessPurchase or OnPurchaseFailed 
+                // asynchronously.
+                m_StoreController.InitiatePurchase(product);
+            }
+            // Otherwise ...
+            else
+            {
+                // ... report the product look-up failure situation  
+                Debug.Log("BuyProductID: FAIL. Not purchasing product, either is not found or is not available for purchase");
+            }
+        }
+        // Otherwise ...
+        else
+        {
+            // ... report the fact Purchasing has not succeeded initializing yet. Consider waiting longer or 
+            // retrying initiailization.
+            Debug.Log("BuyProductID FAIL. Not initialized.");
+        }
+    }
+
+
+    // Restore purchases previously made by this customer. Some platforms automatically restore purchases, like Google. 
+    // Apple currently requires explicit purchase restoration for IAP, conditionally displaying a password prompt.
+    public void RestorePurchases()
+    {
+        // If Purchasing has not yet been set up ...
+        if (!IsInitialized())
+        {
+            // ... report the situation and stop restoring. Consider either waiting longer, or retrying initialization.
+            Debug.Log("RestorePurchases FAIL. Not initialized.");
+            return;
+        }
+
+        // If we are running on an Apple device ... 
+        if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.OSXPlayer)
+        {
+            // ... begin restoring purchases
+            Debug.Log("RestorePurchases started ...");
+
+            // Fetch the Apple store-specific subsystem.
+            var apple = m_StoreExtensionProvider.GetExtension<IAppleExtensions>();
+            // Begin the asynchronous process of restoring purchases. Expect a confirmation response in 
+            // the Action<bool> below, and ProcessPurchase if there are previously purchased products to restore.
+            apple.RestoreTransactions((result) =>
+            {
+                // The first phase of restoration. If no more responses are received on ProcessPurchase then 
+                // no purchases are available to be restored.
+                Debug.Log("RestorePurchases continuing: " + result + ". If no further messages, no purchases available to restore.");
+            });
+        }
+        // Otherwise ...
+        else
+        {
+            // We are not running on an Apple device. No work is necessary to restore purchases.
+            Debug.Log("RestorePurchases FAIL. Not supported on this platform. Current = " + Application.platform);
+        }
+    }
+
+
+    //
+    // --- IStoreListener
+    //
+    public void OnInitialized(IStoreController controller, IExtensionProvider extensions)
+    {
+        // Purchasing has succeeded initializing. Collect our Purchasing references.
+        Debug.Log("OnInitialized: PASS");
+
+        // Overall Purchasing system, configured with products for this application.
+        m_StoreController = controller;
+        // Store specific subsystem, for accessing device-specific store features.
+        m_StoreExtensionProvider = extensions;
+    }
+
+
+    public void OnInitializeFailed(InitializationFailureReason error)
+    {
+        // Purchasing set-up has not succeeded. Check error for reason. Consider sharing this reason with the user.
+        Debug.Log("OnInitializeFailed InitializationFailureReason:" + error);
+    }
+
+
+    public PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs args)
+    {
+        // A consumable product has been purchased by this user.
+        if (String.Equals(args.purchasedProduct.definition.id, coin1000, StringComparison.Ordinal))
+        {
+            Debug.Log(string.Format("ProcessPurchase: PASS. Product: '{0}'", args.purchasedProduct.definition.id));
+            // The consumable item has been successfully purchased, add 1000 coins to the player's in-game score.
+            PlayerPrefs.SetInt("Collection", showendscore1.CollectedText += 1000);
+        }
+        else if (String.Equals(args.purchasedProduct.definition.id, coin2000, StringComparison.Ordinal))
+        {
+            Debug.Log(string.Format("ProcessPurchase: PASS. Product: '{0}'", args.purchasedProduct.definition.id));
+            // The consumable item has been successfully purchased, add 2000 coins to the player's in-game score.
+            PlayerPrefs.SetInt("Collection", showendscore1.CollectedText += 2000);
+        }
+        else if (String.Equals(args.purchasedProduct.definition.id, coin4000, StringComparison.Ordinal))
+        {
+            Debug.Log(string.Format("ProcessPurchase: PASS. Product: '{0}'", args.purchasedProduct.definition.id));
+            // The consumable item has been successfully purchased, add 4000 coins to the player's in-game score.
+            PlayerPrefs.SetInt("Collection", showendscore1.CollectedText += 4000);
+        }
+        else if (String.Equals(args.purchasedProduct.definition.id, coin6000, StringComparison.Ordinal))
+        {
+            Debug.Log(string.Format("ProcessPurchase: PASS. Product: '{0}'", args.purchasedProduct.definition.id));
+            // The consumable item has been successfully purchased, add 6000 coins to the player's in-game score.
+            PlayerPrefs.SetInt("Collection", showendscore1.CollectedText += 6000);
+        }
+        else if (String.Equals(args.purchasedProduct.definition.id, coin8000, StringComparison.Ordinal))
+        {
+            Debug.Log(string.Format("ProcessPurchase: PASS. Product: '{0}'", args.purchasedProduct.definition.id));
+            // The consumable item has been successfully purchased, add 8000 coins to the player's in-game score.
+            PlayerPrefs.SetInt("Collection", showendscore1.CollectedText += 8000);
+        }
+        else if (String.Equals(args.purchasedProduct.definition.id, coin10000, StringComparison.Ordinal))
+        {
+            Debug.Log(string.Format("ProcessPurchase: PASS. Product: '{0}'", args.purchasedProduct.definition.id));
+            // The consumable item has been successfully purchased, add 10000 coins to the player's in-game score.
+            PlayerPrefs.SetInt("Collection", showendscore1.CollectedText += 10000);
+        }
+        // Or ... an unknown product has been purchased by this user.
+        else
+        {
+            Debug.Log(string.Format("ProcessPurchase: FAIL. Unrecognized product: '{0}'", args.purchasedProduct.definition.id));
+        }
+
+        // Return a flag indicating whether this product has completely been received, or if the application needs 
+        // to be reminded of this purchase at next app launch. Use PurchaseProcessingResult.Pending when still 
+        // saving purchased products to the cloud, and when that save is delayed. 
+        return PurchaseProcessingResult.Complete;
+    }
+
+
+    public void OnPurchaseFailed(Product product, PurchaseFailureReason failureReason)
+    {
+        // A product purchase attempt did not succeed. Check failureReason for more detail. Consider sharing 
+        // this reason with the user to guide their troubleshooting actions.
+        Debug.Log(string.Format("OnPurchaseFailed: FAIL. Product: '{0}', PurchaseFailureReason: {1}",
+            product.definition.storeSpecificId, failureReason));
+    }
+}
