@@ -15,9 +15,9 @@ public class PlayerScript : MonoBehaviour
         // Matches by object name "child", not by tag.
         if (other.gameObject.name == "child")
         {
-            // The sound starts on this object's own source and the object is destroyed right
-            // after, so the sound stops with it.
-            bubble.Play();
+            // The source's clip plays at this spot on its own, so it outlives the object destroyed
+            // right after.
+            AudioSource.PlayClipAtPoint(bubble.clip, transform.position);
             Destroy(gameObject);
 
         }

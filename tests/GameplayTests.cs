@@ -178,16 +178,17 @@ public class GameplayTests : SceneTest
         DestroyInstance instance = Add<DestroyInstance>();
         PlayerScript bubble = Add<PlayerScript>();
         AudioSource sound = Add<AudioSource>(bubble.gameObject);
+        sound.clip = new AudioClip();
         Engine.Step();
         Hit(flare, new GameObject("Item") { tag = "Increase" });
         Hit(bubble, new GameObject("Item"));
-        Assert.True(InScene(flare.gameObject) && InScene(bubble.gameObject) && !sound.isPlaying);
+        Assert.True(InScene(flare.gameObject) && InScene(bubble.gameObject) && sound.clip.plays == 0);
         Hit(flare, new GameObject("Goal") { tag = "Finish" });
         Hit(instance, new GameObject("Anything"));
         Hit(bubble, new GameObject("child"));
         Assert.False(InScene(flare.gameObject) || InScene(instance.gameObject) || InScene(bubble.gameObject));
         Assert.Contains(Engine.Objects, o => o.name == "Flare(Clone)");
-        Assert.True(sound.isPlaying);
+        Assert.Equal(1, sound.clip.plays);
         Assert.Equal(0, ScoreCount.scoreValue);
     }
 

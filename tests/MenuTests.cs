@@ -151,6 +151,15 @@ public class MenuTests : SceneTest
         SceneManager.LoadScene("Shop");
         Assert.True(InScene(scroll));
         Assert.False(InScene(holder));
+        // The menu loaded again keeps the first copy alone.
+        GameObject again = new GameObject("Scroll");
+        holder = new GameObject("Holder");
+        holder.SetActive(false);
+        Add<NotDestroyOnLoad>(holder).ScrollRect = again;
+        holder.SetActive(true);
+        Engine.Step();
+        Assert.True(InScene(scroll));
+        Assert.False(InScene(again));
         UnityEngine.Object.Destroy(scroll);
         Engine.Step();
     }

@@ -173,6 +173,7 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
+        public AudioClip clip;
         public bool isPlaying;
 
         public void Play()
