@@ -24,9 +24,9 @@ public class InstantiateAndMove : MonoBehaviour
     }
     void SpawnEnemy()
     {
-        GameObject NormalPack2 = Instantiate(NormalPack[RandomPrefabIndex()]) as GameObject;
+        GameObject enemy = Instantiate(NormalPack[RandomPrefabIndex()]);
         // At 1.8 times the top bound, items appear off screen above the view and fall into it.
-        NormalPack2.transform.position = new Vector2(Random.Range(-ScreenBounds.x,ScreenBounds.x),
+        enemy.transform.position = new Vector2(Random.Range(-ScreenBounds.x,ScreenBounds.x),
             ScreenBounds.y * 1.8f);
     }
 

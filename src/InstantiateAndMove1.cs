@@ -23,12 +23,12 @@ public class InstantiateAndMove1 : MonoBehaviour
     }
     void SpawnEnemy()
     {
-        GameObject NormalPack2 = Instantiate(NormalPack[RandomPrefabIndex()]) as GameObject;
+        GameObject enemy = Instantiate(NormalPack[RandomPrefabIndex()]);
         // Parenting ties the spawned items to this object, so destroying or disabling it does the
         // same to them.
-        NormalPack2.transform.SetParent(transform);
+        enemy.transform.SetParent(transform);
         // At 0.8 times the top bound, items appear just inside the top of the view.
-        NormalPack2.transform.position = new Vector2(Random.Range(-ScreenBounds.x, ScreenBounds.x),
+        enemy.transform.position = new Vector2(Random.Range(-ScreenBounds.x, ScreenBounds.x),
             ScreenBounds.y * 0.8f);
     }
 

@@ -10,7 +10,7 @@ public class Resolution : MonoBehaviour
 	void Start()
     {
 		float targetAspect = 9.0f / 16.0f;
-		float windowAspect = (float)Screen.width / (float)Screen.height;
+		float windowAspect = (float)Screen.width / Screen.height;
 		// On a 1080x1920 screen this is exactly 1; at 1080x2400, 0.45 divided by 0.5625 gives 0.8.
 		float scaleHeight = windowAspect / targetAspect;
 
