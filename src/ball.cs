@@ -34,9 +34,9 @@ public class ball : MonoBehaviour
             {
 
             
-                GameObject puppy = Instantiate(prefab[0], Vector2.zero, Quaternion.identity);
-                puppy.transform.position = transform.position + Camera.main.transform.up;
-                Rigidbody rb = puppy.GetComponent<Rigidbody>();
+                GameObject weapon = Instantiate(prefab[0], Vector2.zero, Quaternion.identity);
+                weapon.transform.position = transform.position + Camera.main.transform.up;
+                Rigidbody rb = weapon.GetComponent<Rigidbody>();
                 rb.velocity = Camera.main.transform.up * 200;
 
             }
@@ -46,86 +46,86 @@ public class ball : MonoBehaviour
 
             if (PlayerPrefs.GetInt("SelectPlayer") == 1)
             {
-                GameObject puppy1 = Instantiate(prefab[1], Vector2.zero, Quaternion.identity);
-                puppy1.transform.position = transform.position + Camera.main.transform.up;
-                Rigidbody rb = puppy1.GetComponent<Rigidbody>();
+                GameObject weapon = Instantiate(prefab[1], Vector2.zero, Quaternion.identity);
+                weapon.transform.position = transform.position + Camera.main.transform.up;
+                Rigidbody rb = weapon.GetComponent<Rigidbody>();
                 rb.velocity = Camera.main.transform.up * 200;
             }
 
             if (PlayerPrefs.GetInt("SelectPlayer") == 2)
             {
-                GameObject puppy2 = Instantiate(prefab[2], Vector2.zero, Quaternion.identity);
-                puppy2.transform.position = transform.position + Camera.main.transform.up;
-                Rigidbody rb = puppy2.GetComponent<Rigidbody>();
+                GameObject weapon = Instantiate(prefab[2], Vector2.zero, Quaternion.identity);
+                weapon.transform.position = transform.position + Camera.main.transform.up;
+                Rigidbody rb = weapon.GetComponent<Rigidbody>();
                 rb.velocity = Camera.main.transform.up * 200;
             }
 
             if (PlayerPrefs.GetInt("SelectPlayer") == 3)
             {
-                GameObject puppy3 = Instantiate(prefab[3], Vector2.zero, Quaternion.identity);
-                puppy3.transform.position = transform.position + Camera.main.transform.up;
-                Rigidbody rb = puppy3.GetComponent<Rigidbody>();
+                GameObject weapon = Instantiate(prefab[3], Vector2.zero, Quaternion.identity);
+                weapon.transform.position = transform.position + Camera.main.transform.up;
+                Rigidbody rb = weapon.GetComponent<Rigidbody>();
                 rb.velocity = Camera.main.transform.up * 200;
             }
 
             if (PlayerPrefs.GetInt("SelectPlayer") == 4)
             {
-                GameObject puppy4 = Instantiate(prefab[4], Vector2.zero, Quaternion.identity);
-                puppy4.transform.position = transform.position + Camera.main.transform.up;
-                Rigidbody rb = puppy4.GetComponent<Rigidbody>();
+                GameObject weapon = Instantiate(prefab[4], Vector2.zero, Quaternion.identity);
+                weapon.transform.position = transform.position + Camera.main.transform.up;
+                Rigidbody rb = weapon.GetComponent<Rigidbody>();
                 rb.velocity = Camera.main.transform.up * 200;
             }
 
             if (PlayerPrefs.GetInt("SelectPlayer") == 5)
             {
-                GameObject puppy5 = Instantiate(prefab[5], Vector2.zero, Quaternion.identity);
-                puppy5.transform.position = transform.position + Camera.main.transform.up;
-                Rigidbody rb = puppy5.GetComponent<Rigidbody>();
+                GameObject weapon = Instantiate(prefab[5], Vector2.zero, Quaternion.identity);
+                weapon.transform.position = transform.position + Camera.main.transform.up;
+                Rigidbody rb = weapon.GetComponent<Rigidbody>();
                 rb.velocity = Camera.main.transform.up * 200;
             }
 
             if (PlayerPrefs.GetInt("SelectPlayer") == 6)
             {
-                GameObject puppy6 = Instantiate(prefab[6], Vector2.zero, Quaternion.identity);
-                puppy6.transform.position = transform.position + Camera.main.transform.up;
-                Rigidbody rb = puppy6.GetComponent<Rigidbody>();
+                GameObject weapon = Instantiate(prefab[6], Vector2.zero, Quaternion.identity);
+                weapon.transform.position = transform.position + Camera.main.transform.up;
+                Rigidbody rb = weapon.GetComponent<Rigidbody>();
                 rb.velocity = Camera.main.transform.up * 200;
             }
             if (PlayerPrefs.GetInt("SelectPlayer") == 7)
             {
-                GameObject puppy7 = Instantiate(prefab[7], Vector2.zero, Quaternion.identity);
-                puppy7.transform.position = transform.position + Camera.main.transform.up;
-                Rigidbody rb = puppy7.GetComponent<Rigidbody>();
+                GameObject weapon = Instantiate(prefab[7], Vector2.zero, Quaternion.identity);
+                weapon.transform.position = transform.position + Camera.main.transform.up;
+                Rigidbody rb = weapon.GetComponent<Rigidbody>();
                 rb.velocity = Camera.main.transform.up * 200;
             }
             if (PlayerPrefs.GetInt("SelectPlayer") == 8)
             {
-                GameObject puppy8 = Instantiate(prefab[8], Vector2.zero, Quaternion.identity);
-                puppy8.transform.position = transform.position + Camera.main.transform.up;
-                Rigidbody rb = puppy8.GetComponent<Rigidbody>();
+                GameObject weapon = Instantiate(prefab[8], Vector2.zero, Quaternion.identity);
+                weapon.transform.position = transform.position + Camera.main.transform.up;
+                Rigidbody rb = weapon.GetComponent<Rigidbody>();
                 rb.velocity = Camera.main.transform.up * 200;
             }
             if (PlayerPrefs.GetInt("SelectPlayer") == 9)
             {
-                GameObject puppy9 = Instantiate(prefab[9], Vector2.zero, Quaternion.identity);
-                puppy9.transform.position = transform.position + Camera.main.transform.up;
-                Rigidbody rb = puppy9.GetComponent<Rigidbody>();
+                GameObject weapon = Instantiate(prefab[9], Vector2.zero, Quaternion.identity);
+                weapon.transform.position = transform.position + Camera.main.transform.up;
+                Rigidbody rb = weapon.GetComponent<Rigidbody>();
                 rb.velocity = Camera.main.transform.up * 200;
             }
 
             if (PlayerPrefs.GetInt("SelectPlayer") == 10)
             {
-                GameObject puppy10 = Instantiate(prefab[10], Vector2.zero, Quaternion.identity);
-                puppy10.transform.position = transform.position + Camera.main.transform.up;
-                Rigidbody rb = puppy10.GetComponent<Rigidbody>();
+                GameObject weapon = Instantiate(prefab[10], Vector2.zero, Quaternion.identity);
+                weapon.transform.position = transform.position + Camera.main.transform.up;
+                Rigidbody rb = weapon.GetComponent<Rigidbody>();
                 rb.velocity = Camera.main.transform.up * 200;
             }
 
             if (PlayerPrefs.GetInt("SelectPlayer") == 11)
             {
-                GameObject puppy11 = Instantiate(prefab[11], Vector2.zero, Quaternion.identity);
-                puppy11.transform.position = transform.position + Camera.main.transform.up;
-                Rigidbody rb = puppy11.GetComponent<Rigidbody>();
+                GameObject weapon = Instantiate(prefab[11], Vector2.zero, Quaternion.identity);
+                weapon.transform.position = transform.position + Camera.main.transform.up;
+                Rigidbody rb = weapon.GetComponent<Rigidbody>();
                 rb.velocity = Camera.main.transform.up * 200;
             }
             if (PauseTheGame.PauseGame)
